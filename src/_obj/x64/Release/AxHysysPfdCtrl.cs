@@ -182,4 +182,25 @@ namespace AxHysysPfdCtrlLib
             }
         }
         
+        /// <include file='doc\AxHysysPfdCtrl.uex' path='docs/doc[@for="AxHysysPfdCtrlEventMulticaster"]/*' />
+        public class AxHysysPfdCtrlEventMulticaster : HysysPfdCtrlLib._DHysysPfdCtrlEvents {
+            
+            private AxHysysPfdCtrl parent;
+            
+            public AxHysysPfdCtrlEventMulticaster(AxHysysPfdCtrl parent) {
+                this.parent = parent;
+            }
+            
+            public virtual void OnObjectCommand(string command, string path) {
+                _DHysysPfdCtrlEvents_OnObjectCommandEvent onobjectcommandEvent = new _DHysysPfdCtrlEvents_OnObjectCommandEvent(command, path);
+                this.parent.RaiseOnOnObjectCommand(this.parent, onobjectcommandEvent);
+            }
+            
+            public virtual void CreateMDIWPFWindow(int parent, string title, string view, string odf, int style, int x, int y, int width, int height, int viewable, int defaultLayout, double scale, int enforceMinimum, out int child) {
+                _DHysysPfdCtrlEvents_CreateMDIWPFWindowEvent createmdiwpfwindowEvent = new _DHysysPfdCtrlEvents_CreateMDIWPFWindowEvent(parent, title, view, odf, style, x, y, width, height, viewable, defaultLayout, scale, enforceMinimum);
+                this.parent.RaiseOnCreateMDIWPFWindow(this.parent, createmdiwpfwindowEvent);
+                child = createmdiwpfwindowEvent.child;
+            }
+        }
+        
 }
