@@ -67,7 +67,7 @@ namespace AxHysysPfdCtrlLib
                 if ((this.ocx == null)) {
                     throw new AxHost.InvalidActiveXStateException("CurrentZoom", AxHost.ActiveXInvokeKind.MethodInvoke);
                 }
-                double returnValue = ((double)(this.ocx.CurrentZoom()));
+                double returnValue = this.ocx.CurrentZoom();
                 return returnValue;
             }
             
