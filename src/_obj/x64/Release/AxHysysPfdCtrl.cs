@@ -50,8 +50,7 @@ namespace AxHysysPfdCtrlLib
                 if ((this.ocx == null)) {
                     throw new AxHost.InvalidActiveXStateException("GetClientWindow", AxHost.ActiveXInvokeKind.MethodInvoke);
                 }
-                int returnValue = this.ocx.GetClientWindow();
-                return returnValue;
+                return this.ocx.GetClientWindow();
             }
             
                   /// <include file='doc\AxHysysPfdCtrl.uex' path='docs/doc[@for="AxHysysPfdCtrl.ZoomToFit"]/*' />
@@ -67,8 +66,7 @@ namespace AxHysysPfdCtrlLib
                 if ((this.ocx == null)) {
                     throw new AxHost.InvalidActiveXStateException("CurrentZoom", AxHost.ActiveXInvokeKind.MethodInvoke);
                 }
-                double returnValue = this.ocx.CurrentZoom();
-                return returnValue;
+                return this.ocx.CurrentZoom();
             }
             
                   /// <include file='doc\AxHysysPfdCtrl.uex' path='docs/doc[@for="AxHysysPfdCtrl.DropTest"]/*' />
@@ -76,8 +74,7 @@ namespace AxHysysPfdCtrlLib
                 if ((this.ocx == null)) {
                     throw new AxHost.InvalidActiveXStateException("DropTest", AxHost.ActiveXInvokeKind.MethodInvoke);
                 }
-                int returnValue = this.ocx.DropTest(objectValue, x, y);
-                return returnValue;
+                return this.ocx.DropTest(objectValue, x, y);
             }
             
                   /// <include file='doc\AxHysysPfdCtrl.uex' path='docs/doc[@for="AxHysysPfdCtrl.DoDrop"]/*' />
@@ -93,8 +90,7 @@ namespace AxHysysPfdCtrlLib
                 if ((this.ocx == null)) {
                     throw new AxHost.InvalidActiveXStateException("OnChildMessage", AxHost.ActiveXInvokeKind.MethodInvoke);
                 }
-                long returnValue = this.ocx.OnChildMessage(ref hwnd, msg, wparam, lparam);
-                return returnValue;
+                return this.ocx.OnChildMessage(ref hwnd, msg, wparam, lparam);
             }
             
                   /// <include file='doc\AxHysysPfdCtrl.uex' path='docs/doc[@for="AxHysysPfdCtrl.HasPFD"]/*' />
@@ -102,8 +98,7 @@ namespace AxHysysPfdCtrlLib
                 if ((this.ocx == null)) {
                     throw new AxHost.InvalidActiveXStateException("HasPFD", AxHost.ActiveXInvokeKind.MethodInvoke);
                 }
-                int returnValue = this.ocx.HasPFD();
-                return returnValue;
+                return this.ocx.HasPFD();
             }
             
                   /// <include file='doc\AxHysysPfdCtrl.uex' path='docs/doc[@for="AxHysysPfdCtrl.DoKeyScroll"]/*' />
@@ -119,8 +114,7 @@ namespace AxHysysPfdCtrlLib
                 if ((this.ocx == null)) {
                     throw new AxHost.InvalidActiveXStateException("DropTest2", AxHost.ActiveXInvokeKind.MethodInvoke);
                 }
-                int returnValue = this.ocx.DropTest2(viewable, var);
-                return returnValue;
+                return this.ocx.DropTest2(viewable, var);
             }
             
                   /// <include file='doc\AxHysysPfdCtrl.uex' path='docs/doc[@for="AxHysysPfdCtrl.DoDrop2"]/*' />
@@ -192,8 +186,7 @@ namespace AxHysysPfdCtrlLib
             }
             
             public virtual void OnObjectCommand(string command, string path) {
-                _DHysysPfdCtrlEvents_OnObjectCommandEvent onobjectcommandEvent = new _DHysysPfdCtrlEvents_OnObjectCommandEvent(command, path);
-                this.parent.RaiseOnOnObjectCommand(this.parent, onobjectcommandEvent);
+                this.parent.RaiseOnOnObjectCommand(this.parent, new _DHysysPfdCtrlEvents_OnObjectCommandEvent(command, path));
             }
             
             public virtual void CreateMDIWPFWindow(int parent, string title, string view, string odf, int style, int x, int y, int width, int height, int viewable, int defaultLayout, double scale, int enforceMinimum, out int child) {
