@@ -1,4 +1,4 @@
-// The library's example: an AxHysysPfdCtrl, activated on the HYSYS PFD control's stand-in, runs each job once.
+// The library's example: it activates an AxHysysPfdCtrl on the HYSYS PFD control's stand-in and calls each of its methods once.
 namespace AxHysysPfdCtrlLib.Example {
     using System;
     using System.Windows.Forms;
